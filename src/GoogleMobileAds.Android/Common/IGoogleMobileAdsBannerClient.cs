@@ -1,0 +1,14 @@
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+    internal interface IGoogleMobileAdsBannerClient
+    {
+        // Client-side calls.
+        void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+        void LoadAd(AdRequest request);
+        void ShowBannerView();
+        void HideBannerView();
+        void DestroyBannerView();
+    }
+}
