@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class bloody_screen : MonoBehaviour {
+// the blood overlay, enabled when the player is killed
+}
