@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -29,10 +30,11 @@ T Get<T>(string obj) => Scenes.Find(obj).GetComponent<T>();
 
 Scenes.Load("Main menu");
 var walker = Scenes.Find("walker");
+var wall = Scenes.Find("wall");
 for (int i = 0; i < 150; i++)
 {
     SceneManager.Step();
-    Contact(walker, Scenes.Find("wall"));
+    Contact(walker, wall);
 }
 Console.WriteLine($"Main menu: the walker stops at z {walker.transform.position.z:0.00}, walking {Get<start_walk>("walker").enabled}, " +
     $"trigger {Get<Animator>("walker").trigger}, wall {Get<Animator>("wall").trigger}, wall sound {Get<AudioSource>("wall").isPlaying}");
@@ -61,12 +63,13 @@ Console.WriteLine($"Pause: time scale {Time.timeScale}, player at {player.transf
 game.resume();
 Console.WriteLine($"Resume: time scale {Time.timeScale}, fire {Get<fire>("player").enabled}, sound {Get<AudioSource>("sound manager").enabled}");
 var attacking = new HashSet<GameObject>();
+var zombies = Enumerable.Range(0, 9).Select(i => Scenes.Find("zombie " + i)).ToArray();
 while (player != null)
 {
     SceneManager.Step();
-    for (int i = 0; i < 9; i++)
+    for (int i = 0; i < zombies.Length; i++)
     {
-        var zombie = Scenes.Find("zombie " + i);
+        var zombie = zombies[i];
         if (player != null && zombie.GetComponent<Animator>().trigger == "attack" && attacking.Add(zombie))
             Console.WriteLine($"zombie {i} attacks at {Vector3.Distance(zombie.transform.position, player.transform.position):0.00} from the player at {player.transform.position}");
         if (Contact(zombie, player))
